@@ -337,6 +337,64 @@ public static partial class AlroLia {
         return  hash;
     }
     
+    /// <summary>
+    /// Compares posY through texHeight in declaration order; the callers have compared textureId
+    /// and posX already.
+    /// </summary>
+    internal static int CompareRenderPrimitiveRest(RenderPrimitive thisDU, RenderPrimitive objDU, Unit unitVar) {
+        int idx = thisDU.posY.CompareTo(objDU.posY);
+        if (idx == 0) {
+            idx = thisDU.width.CompareTo(objDU.width);
+        }
+        if (idx == 0) {
+            idx = thisDU.height.CompareTo(objDU.height);
+        }
+        if (idx == 0) {
+            idx = thisDU.texX.CompareTo(objDU.texX);
+        }
+        if (idx == 0) {
+            idx = thisDU.texY.CompareTo(objDU.texY);
+        }
+        if (idx == 0) {
+            idx = thisDU.texWidth.CompareTo(objDU.texWidth);
+        }
+        if (idx == 0) {
+            idx = thisDU.texHeight.CompareTo(objDU.texHeight);
+        }
+        return  idx;
+    }
+    
+    /// <summary>
+    /// idx2 is the posX comparison, never negative here: 1 decides, 0 passes on to the rest.
+    /// </summary>
+    internal static int CompareRenderPrimitiveRestWith(RenderPrimitive thisDU, RenderPrimitive objDU, int idx2, Unit unitVar) {
+        if (idx2 > 0) {
+            return  idx2;
+        }
+        return  AlroLia.CompareRenderPrimitiveRest(thisDU, objDU, null);
+    }
+    
+    internal static bool EqualsRenderPrimitive(RenderPrimitive thisDU, RenderPrimitive objDU, Unit unitVar) {
+        if (objDU == null) {
+            return  false;
+        }
+        return  thisDU.textureId == objDU.textureId && thisDU.posX == objDU.posX && thisDU.posY == objDU.posY
+            && thisDU.width == objDU.width && thisDU.height == objDU.height && thisDU.texX == objDU.texX
+            && thisDU.texY == objDU.texY && thisDU.texWidth == objDU.texWidth && thisDU.texHeight == objDU.texHeight;
+    }
+    
+    internal static bool EqualsRenderPrimitiveWith(RenderPrimitive thisDU, RenderPrimitive objDU, Unit unitVar) {
+        return  AlroLia.EqualsRenderPrimitive(thisDU, objDU, null);
+    }
+    
+    /// <summary>
+    /// The low n bits of x.
+    /// </summary>
+    [CompilationArgumentCounts(new int[]{1, 1})]
+    public static int getbits(int x, int n) {
+        return  x & ((1 << n) - 1);
+    }
+    
     [CompilationMapping(SourceConstructFlags.Value)]
     public static RenderPrimitive null_primitive { get {
         return  Primitives.DefaultPrimitives.DefaultRenderPrimitive;
@@ -801,6 +859,18 @@ public static partial class AlroLia {
             // 320×240 draws. The source corner is always 0,0.
             this.drawTexture((int)(20), x, y, w, h, (int)(0), (int)(0), w, h, 0, 0, (int)(0));
         }
+        /// <summary>
+        /// value as the given number of 16×16 digits cut from the 160×16 sheet, leading zeros
+        /// included, drawn from the last digit back.
+        /// </summary>
+        [CompilationArgumentCounts(new int[]{1, 1, 1, 1, 1})]
+        public void drawInt(int tex, int x, int y, int value, int digits) {
+            while (digits > 0) {
+                digits = digits - 1;
+                this.drawTexture((int)(tex), x + (digits * 16), y, (int)(16), (int)(16), (value % 10) * 16, (int)(0), (int)(160), (int)(16), 255, 0, 255);
+                value = value / 10;
+            }
+        }
         [CompilationArgumentCounts(new int[]{1, 1})]
         public int bitsxor(int a, int b) {
             return  a ^ b;
@@ -1004,6 +1074,33 @@ public static partial class AlroLia {
             this.initStage((int)(0));
             this.reset((int)(0));
         }
+        /// <summary>
+        /// The first free slot from i on, one whose [2] is 0, or -1 when every slot is taken.
+        /// </summary>
+        [CompilationArgumentCounts(new int[]{1, 1})]
+        public int allocBuffer(int[][] buf, int i) {
+            while (i < buf.Length) {
+                if (buf[i][2] == 0) {
+                    return  i;
+                }
+                i = i + 1;
+            }
+            return  -1;
+        }
+        [CompilationArgumentCounts(new int[]{1, 1})]
+        public void clearBuffer(int[][] buf, int i) {
+            while (i < buf.Length) {
+                this.clearBufferLoop(buf[i], (int)(0));
+                i = i + 1;
+            }
+        }
+        [CompilationArgumentCounts(new int[]{1, 1})]
+        public void clearBufferLoop(int[] buf, int i) {
+            while (i < buf.Length) {
+                buf.SetValue((int)(0), i);
+                i = i + 1;
+            }
+        }
         public int allocEnemy<T>(T arg101) {
             return  this.allocBuffer(this.enemyBuffer, (int)(0));
         }
@@ -1145,11 +1242,63 @@ public static partial class AlroLia {
             }
             this.drawIkaTamaLoop(0);
         }
+        /// <summary>
+        /// Ink is 8×8 and moves 8 right a frame; the slot is freed once past the right edge.
+        /// </summary>
+        public void drawIkaTamaLoop(int i) {
+            while (i < this.ikaTamaBuffer.Length) {
+                int[] buf = this.ikaTamaBuffer[i];
+                if (buf[2] != 0) {
+                    this.drawTexture((int)(this.ikasumiTextureIndex), buf[0], buf[1], (int)(8), (int)(8), (int)(0), (int)(0), (int)(8), (int)(8), 255, 0, 255);
+                    buf.SetValue(buf[0] + 8, 0);
+                    if (!(buf[0] < 320)) {
+                        buf.SetValue((int)(0), 2);
+                    }
+                }
+                i = i + 1;
+            }
+        }
         public void drawEbi<T>(T arg108) {
             this.drawEbiLoop(0);
         }
+        /// <summary>
+        /// Shrimp are 16×16 and move by [4], [5] each frame until off screen.
+        /// </summary>
+        public void drawEbiLoop(int i) {
+            while (i < this.ebiBuffer.Length) {
+                int[] buf = this.ebiBuffer[i];
+                if (buf[2] != 0) {
+                    this.drawTexture((int)(this.ebi2TextureIndex), buf[0], buf[1], (int)(16), (int)(16), (int)(0), (int)(0), (int)(16), (int)(16), 255, 0, 255);
+                    buf.SetValue(buf[0] + buf[4], 0);
+                    buf.SetValue(buf[1] + buf[5], 1);
+                    if (buf[0] + 16 < 0 || buf[1] + 16 < 0 || buf[1] > 240) {
+                        buf.SetValue((int)(0), 2);
+                    }
+                }
+                i = i + 1;
+            }
+        }
         public void drawEnemyTama<T>(T arg109) {
             this.drawEnemyTamaLoop(0);
+        }
+        /// <summary>
+        /// Enemy shots are 8×8; position and velocity are ×256, as setEnemyTamaParam stores them.
+        /// </summary>
+        public void drawEnemyTamaLoop(int i) {
+            while (i < this.enemyTamaBuffer.Length) {
+                int[] buf = this.enemyTamaBuffer[i];
+                if (buf[2] != 0) {
+                    buf.SetValue(buf[0] + buf[4], 0);
+                    buf.SetValue(buf[1] + buf[5], 1);
+                    int x = buf[0] / 256;
+                    int y = buf[1] / 256;
+                    this.drawTexture((int)(this.enemyTamaTextureIndex), x, y, (int)(8), (int)(8), (int)(0), (int)(0), (int)(8), (int)(8), 255, 0, 255);
+                    if (x + 8 < 0 || x > 320 || y + 8 < 0 || y > 240) {
+                        buf.SetValue((int)(0), 2);
+                    }
+                }
+                i = i + 1;
+            }
         }
         /// <summary>
         /// [4] counts frames alive. Frames 0–59 move left 3; frames 60–89 move right 2 and down 2;
@@ -1460,15 +1609,85 @@ public static partial class AlroLia {
         public void drawExplosion<T>(T arg117) {
             this.drawExplosionLoop(0);
         }
+        /// <summary>
+        /// [3] runs 0..11 over three 32×32 frames of four frames each; the slot is freed after the
+        /// last.
+        /// </summary>
+        public void drawExplosionLoop(int i) {
+            while (i < this.explosionBuffer.Length) {
+                int[] buf = this.explosionBuffer[i];
+                if (buf[2] != 0) {
+                    int g = (buf[3] < 4) ? 0 : (buf[3] < 8) ? 32 : 64;
+                    this.drawTexture((int)(this.explosionTextureIndex), buf[0], buf[1], (int)(32), (int)(32), (int)(0), g, (int)(32), (int)(96), 255, 0, 255);
+                    if (buf[3] < 11) {
+                        buf.SetValue(buf[3] + 1, 3);
+                    } else {
+                        buf.SetValue((int)(0), 2);
+                    }
+                }
+                i = i + 1;
+            }
+        }
         public void drawEnemy<T>(T arg118) {
             this.drawEnemyLoop(0);
             this.drawTikeiLoop(0);
+        }
+        public void drawEnemyLoop(int i) {
+            while (i < this.enemyBuffer.Length) {
+                int[] buf = this.enemyBuffer[i];
+                int id = buf[2];
+                if (id == 1) {
+                    this.drawHitodeUp(buf);
+                } else if (id == 2) {
+                    this.drawHitodeDown(buf);
+                } else if (id == 3) {
+                    this.drawTai(buf);
+                } else if (id == 4) {
+                    this.drawKurageFactory(buf);
+                } else if (id == 5) {
+                    this.drawKurage(buf);
+                } else if (id == 6 || id == 7) {
+                    this.drawTako(id, buf);
+                } else if (id == 8) {
+                    this.drawTai2(buf);
+                } else if (id == 50) {
+                    this.drawBoss(buf);
+                }
+                i = i + 1;
+            }
+        }
+        public void drawTikeiLoop(int i) {
+            while (i < this.enemyBuffer.Length) {
+                int[] buf = this.enemyBuffer[i];
+                if (buf[2] == 100) {
+                    this.drawTikei((int)(0), buf);
+                } else if (buf[2] == 101) {
+                    this.drawTikei((int)(1), buf);
+                } else if (buf[2] == 102) {
+                    this.drawTikei2(buf);
+                }
+                i = i + 1;
+            }
         }
         [CompilationArgumentCounts(new int[]{1, 1, 1, 1})]
         public void bufferToIndex(int[][] buf, int[] idxbuf, int idx, int cnt) {
             // -1 goes to the front before the fill, so an empty buffer still gives an empty list.
             idxbuf.SetValue((int)(-1), 0);
             this.bufferToIndex_(buf, idxbuf, idx, cnt);
+        }
+        /// <summary>
+        /// Writes the live slots from idx on, in order, from position cnt of idxbuf, then -1.
+        /// </summary>
+        [CompilationArgumentCounts(new int[]{1, 1, 1, 1})]
+        public void bufferToIndex_(int[][] buf, int[] idxbuf, int idx, int cnt) {
+            while (idx < buf.Length) {
+                if (buf[idx][2] != 0) {
+                    idxbuf.SetValue(idx, cnt);
+                    cnt = cnt + 1;
+                }
+                idx = idx + 1;
+            }
+            idxbuf.SetValue((int)(-1), cnt);
         }
         /// <summary>
         /// Maps 0–1 to -2, 2–3 to -1, 4 to 0, 5–6 to 1, and 7 or more to 2. Negative input gives
@@ -1519,6 +1738,73 @@ public static partial class AlroLia {
             }
             return  0;
         }
+        /// <summary>
+        /// Shrimp drift left with the stream, 1 to 5 a frame, and up to 2 up or down, so each one
+        /// leaves the screen.
+        /// </summary>
+        [CompilationArgumentCounts(new int[]{1, 1, 1})]
+        public void summonEbi(int x, int y, int n) {
+            while (n > 0) {
+                int e = this.allocBuffer(this.ebiBuffer, (int)(0));
+                if (e != -1) {
+                    int[] b = this.ebiBuffer[e];
+                    b.SetValue((int)(x), 0);
+                    b.SetValue((int)(y), 1);
+                    b.SetValue((int)(1), 2);
+                    b.SetValue(this.getRand(AlroLia.getbits((int)(this.xor128<Unit>(null)), (int)(3))) - 3, 4);
+                    b.SetValue(this.getRand(AlroLia.getbits((int)(this.xor128<Unit>(null)), (int)(3))), 5);
+                }
+                n = n - 1;
+            }
+        }
+        /// <summary>
+        /// Each ink shot (8×8) against each enemy box. A hit frees the shot and takes one from the
+        /// toughness in [5]; a hit with none left defeats the enemy.
+        /// </summary>
+        public void checkIkaTama_Enemy_Loop(int i) {
+            while (this.ikaTamaIndex[i] != -1) {
+                int[] tama = this.ikaTamaBuffer[this.ikaTamaIndex[i]];
+                int j = 0;
+                while (tama[2] != 0 && this.enemyIndex[j] != -1) {
+                    int[] buf = this.enemyBuffer[this.enemyIndex[j]];
+                    if (buf[2] != 0 && tama[0] + 8 > buf[0] && tama[0] < buf[0] + buf[6] && tama[1] + 8 > buf[1] && tama[1] < buf[1] + buf[7]) {
+                        tama.SetValue((int)(0), 2);
+                        if (buf[5] > 0) {
+                            buf.SetValue(buf[5] - 1, 5);
+                        } else {
+                            if (buf[2] == 50) {
+                                this.eventCounterValues.SetValue((int)(0), 0);
+                                this.eventCounterValues.SetValue((int)(1), 1);
+                                this.eventDataValues.SetValue(buf[0], 0);
+                                this.eventDataValues.SetValue(buf[1], 1);
+                            } else {
+                                this.setExplosion(buf[0], buf[1]);
+                                this.summonEbi(buf[0], buf[1], this.getEbiNum(buf[2]));
+                            }
+                            buf.SetValue((int)(0), 2);
+                        }
+                    }
+                    j = j + 1;
+                }
+                i = i + 1;
+            }
+        }
+        /// <summary>
+        /// Each shrimp taken by the squid's 32×32 box is worth 10.
+        /// </summary>
+        public void checkIka_Ebi_Loop(int i) {
+            int x = this.ikaDataValues[0];
+            int y = this.ikaDataValues[1];
+            while (this.ebiIndex[i] != -1) {
+                int[] buf = this.ebiBuffer[this.ebiIndex[i]];
+                if (x + 32 > buf[0] && x < buf[0] + 16 && y + 32 > buf[1] && y < buf[1] + 16) {
+                    buf.SetValue((int)(0), 2);
+                    this.ikaScoreValues.SetValue(this.ikaScoreValues[0] + 10, 0);
+                    this.setSE(this.ikaEbiSeId);
+                }
+                i = i + 1;
+            }
+        }
         public void checkIkaTama_Enemy<T>(T arg119) {
             this.checkIkaTama_Enemy_Loop(0);
         }
@@ -1548,6 +1834,33 @@ public static partial class AlroLia {
         public void checkIka_EnemyTama<T>(T arg123) {
             if (this.ikaDataValues[2] != 3) {
                 this.checkIka_EnemyTama_Loop(0);
+            }
+        }
+        /// <summary>
+        /// The walk stops once the squid is dead, so one frame kills it at most once.
+        /// </summary>
+        public void checkIka_Enemy_Loop(int i) {
+            int x = this.ikaDataValues[0];
+            int y = this.ikaDataValues[1];
+            while (this.ikaDataValues[2] != 3 && this.enemyIndex[i] != -1) {
+                int[] buf = this.enemyBuffer[this.enemyIndex[i]];
+                if (buf[2] != 0 && x + 32 > buf[0] && x < buf[0] + buf[6] && y + 32 > buf[1] && y < buf[1] + buf[7]) {
+                    this.killIka((int)(0));
+                }
+                i = i + 1;
+            }
+        }
+        public void checkIka_EnemyTama_Loop(int i) {
+            int x = this.ikaDataValues[0];
+            int y = this.ikaDataValues[1];
+            while (this.ikaDataValues[2] != 3 && this.enemyTamaIndex[i] != -1) {
+                int[] buf = this.enemyTamaBuffer[this.enemyTamaIndex[i]];
+                int tx = buf[0] / 256;
+                int ty = buf[1] / 256;
+                if (x + 32 > tx && x < tx + 8 && y + 32 > ty && y < ty + 8) {
+                    this.killIka((int)(0));
+                }
+                i = i + 1;
             }
         }
         /// <summary>
@@ -1607,6 +1920,16 @@ public static partial class AlroLia {
             }
         }
         /// <summary>
+        /// Five slats of 48 rows, slat i to 4 each covered from its top by blind_effect[1] rows, so
+        /// 0 leaves the screen open and 48 covers it.
+        /// </summary>
+        public void drawBlindLoop(int i) {
+            while (i < 5 && this.blindEffectValues[1] > 0) {
+                this.drawRect((int)(0), i * 48, (int)(320), this.blindEffectValues[1], 0, 0, (int)(0));
+                i = i + 1;
+            }
+        }
+        /// <summary>
         /// stage_index[1] is a 16-frame divider. stage_index[0] stops at 255, the last row of the
         /// 256-row table, so it never indexes past the end.
         /// </summary>
@@ -1623,6 +1946,47 @@ public static partial class AlroLia {
                 this.stageIndexValues.SetValue(this.stageIndexValues[1] + 1, 1);
             } else {
                 this.stageIndexValues.SetValue((int)(0), 1);
+            }
+        }
+        /// <summary>
+        /// Brings in each nonzero code of row stage_index[0], cells i to 7, at the right edge with
+        /// the size its draw method draws. [5] is the toughness: hits beyond it defeat the enemy.
+        /// </summary>
+        public void updateStageLoop(int i) {
+            while (i < 8) {
+                int id = this.stageDataBuffer[this.stageIndexValues[0]][i];
+                int e = (id != 0) ? this.allocBuffer(this.enemyBuffer, (int)(0)) : -1;
+                if (e != -1) {
+                    int[] buf = this.enemyBuffer[e];
+                    if (id == 1) {
+                        this.setEnemyParam(buf, (int)(320), (int)(32), (int)(32), (int)(32), id);
+                    } else if (id == 2) {
+                        this.setEnemyParam(buf, (int)(320), (int)(176), (int)(32), (int)(32), id);
+                    } else if (id == 3 || id == 8) {
+                        int y = this.getTaiY((int)(0));
+                        this.setEnemyParam(buf, (int)(320), y, (int)(48), (int)(32), id);
+                        buf.SetValue(y, 4);
+                    } else if (id == 4) {
+                        this.setEnemyParam(buf, (int)(320), (int)(192), (int)(64), (int)(48), id);
+                        buf.SetValue((int)(10), 5);
+                    } else if (id == 6) {
+                        this.setEnemyParam(buf, (int)(320), (int)(192), (int)(32), (int)(48), id);
+                    } else if (id == 7) {
+                        this.setEnemyParam(buf, (int)(320), (int)(0), (int)(32), (int)(48), id);
+                    } else if (id == 50) {
+                        // Phase 0 in [4] raises the boss from below the screen.
+                        this.setEnemyParam(buf, (int)(206), (int)(256), (int)(128), (int)(96), id);
+                        buf.SetValue((int)(100), 5);
+                    } else if (id == 100) {
+                        this.setEnemyParam(buf, (int)(320), (int)(0), (int)(128), (int)(16), id);
+                    } else if (id == 101) {
+                        this.setEnemyParam(buf, (int)(320), (int)(224), (int)(128), (int)(16), id);
+                    } else if (id == 102) {
+                        // Drawn 8 above y, the rock rests on the bottom terrain.
+                        this.setEnemyParam(buf, (int)(320), (int)(168), (int)(64), (int)(64), id);
+                    }
+                }
+                i = i + 1;
             }
         }
         public void gameMain<T>(T arg128) {

@@ -8,7 +8,7 @@ using Microsoft.FSharp.Core.CompilerServices;
 using Microsoft.FSharp.Linq;
 using Microsoft.FSharp.NativeInterop;
 using Microsoft.FSharp.Quotations;
-using AlroLia;
+using static AlroLia;
 
 namespace Primitives
 {
