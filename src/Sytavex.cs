@@ -1950,7 +1950,8 @@ public static partial class AlroLia {
         }
         /// <summary>
         /// Brings in each nonzero code of row stage_index[0], cells i to 7, at the right edge with
-        /// the size its draw method draws. [5] is the toughness: hits beyond it defeat the enemy.
+        /// the box of the sprite its draw method draws. [5] is the toughness: hits beyond it defeat
+        /// the enemy.
         /// </summary>
         public void updateStageLoop(int i) {
             while (i < 8) {
@@ -1974,16 +1975,18 @@ public static partial class AlroLia {
                     } else if (id == 7) {
                         this.setEnemyParam(buf, (int)(320), (int)(0), (int)(32), (int)(48), id);
                     } else if (id == 50) {
-                        // Phase 0 in [4] raises the boss from below the screen.
-                        this.setEnemyParam(buf, (int)(206), (int)(256), (int)(128), (int)(96), id);
+                        // Phase 0 in [4] raises the boss from below the screen. Its box is the
+                        // 128×96 sprite less the 16-pixel margin drawBoss draws around it.
+                        this.setEnemyParam(buf, (int)(206), (int)(256), (int)(96), (int)(64), id);
                         buf.SetValue((int)(100), 5);
                     } else if (id == 100) {
                         this.setEnemyParam(buf, (int)(320), (int)(0), (int)(128), (int)(16), id);
                     } else if (id == 101) {
                         this.setEnemyParam(buf, (int)(320), (int)(224), (int)(128), (int)(16), id);
                     } else if (id == 102) {
-                        // Drawn 8 above y, the rock rests on the bottom terrain.
-                        this.setEnemyParam(buf, (int)(320), (int)(168), (int)(64), (int)(64), id);
+                        // Drawn 8 above y, the rock rests on the bottom terrain; its box is the
+                        // 56 drawn rows below y.
+                        this.setEnemyParam(buf, (int)(320), (int)(168), (int)(64), (int)(56), id);
                     }
                 }
                 i = i + 1;

@@ -79,6 +79,36 @@ public class CombatTests {
     }
 
     [Fact]
+    public void TheBossAndTheRockAreHitOnlyWhereTheyAreDrawn() {
+        var d = new Driver();
+        d.StartQuietPlay();
+        d.Game.stage_index[0] = 110;
+        d.Game.updateStageLoop(0);
+        d.Game.stage_index[0] = 200;
+        int[] boss = d.Game.enemy_buffer[0];
+        (boss[0], boss[1], boss[4]) = (100, 60, 1);
+        (d.Game.ika_data[0], d.Game.ika_data[1]) = (214, 100);
+        d.Frame();
+        Assert.Equal(212, d.Draws(13).Single().x + d.Draws(13).Single().w);
+        Assert.Equal(0, d.Game.ika_data[2]);
+        d.Game.ika_data[0] = 150;
+        d.Frame();
+        Assert.Equal(3, d.Game.ika_data[2]);
+
+        d = new Driver();
+        d.StartQuietPlay();
+        d.Game.stage_index[0] = 60;
+        d.Game.updateStageLoop(0);
+        d.Game.stage_index[0] = 200;
+        d.Game.clearBuffer(d.Game.enemy_buffer, 1);
+        d.Game.enemy_buffer[0][0] = 200;
+        (d.Game.ika_tama_buffer[0][0], d.Game.ika_tama_buffer[0][1], d.Game.ika_tama_buffer[0][2]) = (200, 224, 1);
+        d.Frame();
+        Assert.Equal(224, d.Draws(16).Single().y + d.Draws(16).Single().h);
+        Assert.Equal(102, d.Game.enemy_buffer[0][2]);
+    }
+
+    [Fact]
     public void AnEnemyWithToughnessLeftSurvivesAHit() {
         var d = new Driver();
         d.StartQuietPlay();
