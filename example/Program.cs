@@ -2,7 +2,6 @@
 // drives the core one frame per line of standard input and prints each frame's requests as text.
 // A line lists the key slots held in that frame, as numbers separated by spaces.
 using System;
-using System.Collections.Generic;
 using System.Linq;
 
 var game = new AlroLia.Sytavex();
@@ -13,9 +12,6 @@ while ((line = Console.ReadLine()) != null) {
     var held = line.Split(' ', StringSplitOptions.RemoveEmptyEntries).Select(int.Parse).ToList();
     for (int key = 0; key < 10; key++) {
         game.setKeyState(key, held.Contains(key) ? 1 : 0);
-    }
-    foreach (int key in held.Where(k => k < 0 || k > 9)) {
-        game.setKeyState(key, 1);
     }
     game.mainLoop();
     Console.WriteLine($"frame {frame++}");

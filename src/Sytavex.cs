@@ -1745,7 +1745,7 @@ public static partial class AlroLia {
         [CompilationArgumentCounts(new int[]{1, 1, 1})]
         public void summonEbi(int x, int y, int n) {
             while (n > 0) {
-                int e = this.allocBuffer(this.ebiBuffer, (int)(0));
+                int e = this.allocEbi((int)(0));
                 if (e != -1) {
                     int[] b = this.ebiBuffer[e];
                     b.SetValue((int)(x), 0);
@@ -1956,7 +1956,7 @@ public static partial class AlroLia {
         public void updateStageLoop(int i) {
             while (i < 8) {
                 int id = this.stageDataBuffer[this.stageIndexValues[0]][i];
-                int e = (id != 0) ? this.allocBuffer(this.enemyBuffer, (int)(0)) : -1;
+                int e = (id != 0) ? this.allocEnemy((int)(0)) : -1;
                 if (e != -1) {
                     int[] buf = this.enemyBuffer[e];
                     if (id == 1) {
