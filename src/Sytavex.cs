@@ -806,34 +806,34 @@ public static partial class AlroLia {
         /// The generic argument is ignored; callers here pass 0 or null. Key slots are 0 up, 1
         /// down, 2 left, 3 right, 4 A, 5 B, 6 X, 7 Y, 8 L, 9 R.
         /// </summary>
-        public int getUP<T>(T arg85) {
+        public int getUP<T>(T unused) {
             return  this.keyStateValues[0];
         }
-        public int getDOWN<T>(T arg86) {
+        public int getDOWN<T>(T unused) {
             return  this.keyStateValues[1];
         }
-        public int getLEFT<T>(T arg87) {
+        public int getLEFT<T>(T unused) {
             return  this.keyStateValues[2];
         }
-        public int getRIGHT<T>(T arg88) {
+        public int getRIGHT<T>(T unused) {
             return  this.keyStateValues[3];
         }
-        public int getA<T>(T arg89) {
+        public int getA<T>(T unused) {
             return  this.keyStateValues[4];
         }
-        public int getB<T>(T arg90) {
+        public int getB<T>(T unused) {
             return  this.keyStateValues[5];
         }
-        public int getX<T>(T arg91) {
+        public int getX<T>(T unused) {
             return  this.keyStateValues[6];
         }
-        public int getY<T>(T arg92) {
+        public int getY<T>(T unused) {
             return  this.keyStateValues[7];
         }
-        public int getL<T>(T arg93) {
+        public int getL<T>(T unused) {
             return  this.keyStateValues[8];
         }
-        public int getR<T>(T arg94) {
+        public int getR<T>(T unused) {
             return  this.keyStateValues[9];
         }
         public void setSE(int sndId) {
@@ -875,7 +875,7 @@ public static partial class AlroLia {
         public int bitsxor(int a, int b) {
             return  a ^ b;
         }
-        public int xor128<T>(T arg95) {
+        public int xor128<T>(T unused) {
             // One xorshift128 step: words [1]..[3] shift down one place and the new word lands in
             // [3]. x * 2048 equals x << 11 in wrapping int arithmetic, and >> 15 >> 4 is >> 19.
             // The ints are signed, so >> copies the sign bit and results can be negative.
@@ -887,21 +887,21 @@ public static partial class AlroLia {
             this.xorShiftState.SetValue(w, 3);
             return  w;
         }
-        public void initXor<T>(T arg96) {
+        public void initXor<T>(T unused) {
             // reset calls this, so every game restarts the same random sequence.
             this.xorShiftState.SetValue((int)(123456789), 0);
             this.xorShiftState.SetValue((int)(362436069), 1);
             this.xorShiftState.SetValue((int)(521288629), 2);
             this.xorShiftState.SetValue((int)(88675123), 3);
         }
-        public bool isIkaLive<T>(T arg97) {
+        public bool isIkaLive<T>(T unused) {
             return  this.ikaDataValues[2] != 3;
         }
         /// <summary>
         /// Sixteen offsets trace one rise-and-fall: from 0 up to 3, down to -3, and back. drawTai
         /// indexes this table with its own 0..15 counter, so the length must stay 16.
         /// </summary>
-        public void initWave<T>(T arg98) {
+        public void initWave<T>(T unused) {
             this.waveValues.SetValue((int)(0), 0);
             this.waveValues.SetValue((int)(1), 1);
             this.waveValues.SetValue((int)(2), 2);
@@ -924,7 +924,7 @@ public static partial class AlroLia {
         /// example, row 110 at frame 1760. Each row holds up to eight codes. Rows and cells not set
         /// here stay 0 from make_array_2.
         /// </summary>
-        public void initStage<T>(T arg99) {
+        public void initStage<T>(T unused) {
             this.stageDataBuffer[0].SetValue((int)(1), 0);
             this.stageDataBuffer[1].SetValue((int)(1), 0);
             this.stageDataBuffer[2].SetValue((int)(1), 0);
@@ -1035,7 +1035,7 @@ public static partial class AlroLia {
             this.stageDataBuffer[100].SetValue((int)(3), 4);
             this.stageDataBuffer[110].SetValue((int)(50), 0);
         }
-        public void reset<T>(T arg100) {
+        public void reset<T>(T unused) {
             this.clearBufferLoop(this.ikaDataValues, (int)(0));
             this.ikaDataValues.SetValue((int)(16), 0);
             this.ikaDataValues.SetValue((int)(104), 1);
@@ -1101,19 +1101,19 @@ public static partial class AlroLia {
                 i = i + 1;
             }
         }
-        public int allocEnemy<T>(T arg101) {
+        public int allocEnemy<T>(T unused) {
             return  this.allocBuffer(this.enemyBuffer, (int)(0));
         }
-        public int allocIkaTama<T>(T arg102) {
+        public int allocIkaTama<T>(T unused) {
             return  this.allocBuffer(this.ikaTamaBuffer, (int)(0));
         }
-        public int allocEbi<T>(T arg103) {
+        public int allocEbi<T>(T unused) {
             return  this.allocBuffer(this.ebiBuffer, (int)(0));
         }
-        public int allocEnemyTama<T>(T arg104) {
+        public int allocEnemyTama<T>(T unused) {
             return  this.allocBuffer(this.enemyTamaBuffer, (int)(0));
         }
-        public int allocExplosion<T>(T arg105) {
+        public int allocExplosion<T>(T unused) {
             return  this.allocBuffer(this.explosionBuffer, (int)(0));
         }
         [CompilationArgumentCounts(new int[]{1, 1, 1, 1, 1, 1})]
@@ -1155,7 +1155,7 @@ public static partial class AlroLia {
                 b.SetValue((int)(0), 3);
             }
         }
-        public void drawIka<T>(T arg106) {
+        public void drawIka<T>(T unused) {
             this.tmpValues.SetValue((int)(0), 0);
             if (this.keyStateValues[0] == 1) {
                 this.ikaDataValues.SetValue(this.ikaDataValues[1] - 3, 1);
@@ -1214,7 +1214,7 @@ public static partial class AlroLia {
                 this.ikaDataValues.SetValue((int)(0), 3);
             }
         }
-        public void drawIkaTama<T>(T arg107) {
+        public void drawIkaTama<T>(T unused) {
             if (this.ikaDataValues[2] != 3) {
                 bool shotPressed = this.keyStateValues[5] == 1;
                 bool alive = this.ikaDataValues[2] != 3;
@@ -1258,7 +1258,7 @@ public static partial class AlroLia {
                 i = i + 1;
             }
         }
-        public void drawEbi<T>(T arg108) {
+        public void drawEbi<T>(T unused) {
             this.drawEbiLoop(0);
         }
         /// <summary>
@@ -1278,7 +1278,7 @@ public static partial class AlroLia {
                 i = i + 1;
             }
         }
-        public void drawEnemyTama<T>(T arg109) {
+        public void drawEnemyTama<T>(T unused) {
             this.drawEnemyTamaLoop(0);
         }
         /// <summary>
@@ -1354,7 +1354,7 @@ public static partial class AlroLia {
         /// <summary>
         /// Cycles 1, 2, 3, 4, 0, so successive calls return 50, 100, 150, 200, 0 and then repeat.
         /// </summary>
-        public int getTaiY<T>(T arg110) {
+        public int getTaiY<T>(T unused) {
             if (this.taiNumValues[0] < 4) {
                 this.taiNumValues.SetValue(this.taiNumValues[0] + 1, 0);
             } else {
@@ -1606,7 +1606,7 @@ public static partial class AlroLia {
                 buf.SetValue((int)(0), 2);
             }
         }
-        public void drawExplosion<T>(T arg117) {
+        public void drawExplosion<T>(T unused) {
             this.drawExplosionLoop(0);
         }
         /// <summary>
@@ -1628,7 +1628,7 @@ public static partial class AlroLia {
                 i = i + 1;
             }
         }
-        public void drawEnemy<T>(T arg118) {
+        public void drawEnemy<T>(T unused) {
             this.drawEnemyLoop(0);
             this.drawTikeiLoop(0);
         }
@@ -1673,13 +1673,13 @@ public static partial class AlroLia {
         public void bufferToIndex(int[][] buf, int[] idxbuf, int idx, int cnt) {
             // -1 goes to the front before the fill, so an empty buffer still gives an empty list.
             idxbuf.SetValue((int)(-1), 0);
-            this.bufferToIndex_(buf, idxbuf, idx, cnt);
+            this.bufferToIndexLoop(buf, idxbuf, idx, cnt);
         }
         /// <summary>
         /// Writes the live slots from idx on, in order, from position cnt of idxbuf, then -1.
         /// </summary>
         [CompilationArgumentCounts(new int[]{1, 1, 1, 1})]
-        public void bufferToIndex_(int[][] buf, int[] idxbuf, int idx, int cnt) {
+        public void bufferToIndexLoop(int[][] buf, int[] idxbuf, int idx, int cnt) {
             while (idx < buf.Length) {
                 if (buf[idx][2] != 0) {
                     idxbuf.SetValue(idx, cnt);
@@ -1805,10 +1805,10 @@ public static partial class AlroLia {
                 i = i + 1;
             }
         }
-        public void checkIkaTama_Enemy<T>(T arg119) {
+        public void checkIkaTama_Enemy<T>(T unused) {
             this.checkIkaTama_Enemy_Loop(0);
         }
-        public void checkIka_Ebi<T>(T arg120) {
+        public void checkIka_Ebi<T>(T unused) {
             this.checkIka_Ebi_Loop(0);
         }
         /// <summary>
@@ -1816,7 +1816,7 @@ public static partial class AlroLia {
         /// becomes 617. State 3 marks death, and [4] = 90 starts the countdown that drawIka uses to
         /// revive the squid.
         /// </summary>
-        public void killIka<T>(T arg121) {
+        public void killIka<T>(T unused) {
             this.setExplosion(this.ikaDataValues[0], this.ikaDataValues[1]);
             this.setExplosion(this.ikaDataValues[0] + 14, this.ikaDataValues[1] + 18);
             this.setExplosion(this.ikaDataValues[0] - 4, this.ikaDataValues[1] + 12);
@@ -1824,14 +1824,14 @@ public static partial class AlroLia {
             this.ikaDataValues.SetValue((int)(3), 2);
             this.ikaDataValues.SetValue((int)(90), 4);
         }
-        public void checkIka_Enemy<T>(T arg122) {
+        public void checkIka_Enemy<T>(T unused) {
             // A dead squid is not tested against enemies, so it cannot be killed again during its
             // countdown.
             if (this.ikaDataValues[2] != 3) {
                 this.checkIka_Enemy_Loop(0);
             }
         }
-        public void checkIka_EnemyTama<T>(T arg123) {
+        public void checkIka_EnemyTama<T>(T unused) {
             if (this.ikaDataValues[2] != 3) {
                 this.checkIka_EnemyTama_Loop(0);
             }
@@ -1867,7 +1867,7 @@ public static partial class AlroLia {
         /// waveCount[1] toggles 0/1 each frame, and waveCount[0] steps through 0..15 on every other
         /// frame. bg_x wraps after 639, that is 640 steps, twice the screen width.
         /// </summary>
-        public void drawBG<T>(T arg124) {
+        public void drawBG<T>(T unused) {
             if (this.waveCountValues[1] == 0) {
                 this.waveCountValues.SetValue((int)(1), 1);
                 if (this.waveCountValues[0] < 15) {
@@ -1891,7 +1891,7 @@ public static partial class AlroLia {
         /// around event_data during frames 0–60 and summons during frames 60–240. Frame 255 starts
         /// the fade that leads to the result screen.
         /// </summary>
-        public void drawEvent<T>(T arg125) {
+        public void drawEvent<T>(T unused) {
             int q;
             if ((AlroLia.getbits(this.eventCounterValues[0], 2)) == 0) {
                 q = this.eventCounterValues[0];
@@ -1914,7 +1914,7 @@ public static partial class AlroLia {
             }
             this.eventCounterValues.SetValue(this.eventCounterValues[0] + 1, 0);
         }
-        public void drawBlind<T>(T arg126) {
+        public void drawBlind<T>(T unused) {
             if (this.blindEffectValues[0] != 0) {
                 this.drawBlindLoop(0);
             }
@@ -1933,7 +1933,7 @@ public static partial class AlroLia {
         /// stage_index[1] is a 16-frame divider. stage_index[0] stops at 255, the last row of the
         /// 256-row table, so it never indexes past the end.
         /// </summary>
-        public void updateStage<T>(T arg127) {
+        public void updateStage<T>(T unused) {
             if (this.stageIndexValues[1] == 0) {
                 this.updateStageLoop(0);
                 if (this.stageIndexValues[0] < 255) {
@@ -1992,7 +1992,7 @@ public static partial class AlroLia {
                 i = i + 1;
             }
         }
-        public void gameMain<T>(T arg128) {
+        public void gameMain<T>(T unused) {
             // L restarts the game. reset sets game_state to 0, but the rest of this frame still
             // runs on the fresh state, and the title appears on the next frame.
             if (this.keyStateValues[8] == 1) {
@@ -2018,19 +2018,19 @@ public static partial class AlroLia {
             buffer = this.enemyBuffer;
             indexBuffer = this.enemyIndex;
             indexBuffer.SetValue((int)(-1), 0);
-            this.bufferToIndex_(buffer, indexBuffer, (int)(0), (int)(0));
+            this.bufferToIndexLoop(buffer, indexBuffer, (int)(0), (int)(0));
             buffer = this.ikaTamaBuffer;
             indexBuffer = this.ikaTamaIndex;
             indexBuffer.SetValue((int)(-1), 0);
-            this.bufferToIndex_(buffer, indexBuffer, (int)(0), (int)(0));
+            this.bufferToIndexLoop(buffer, indexBuffer, (int)(0), (int)(0));
             buffer = this.ebiBuffer;
             indexBuffer = this.ebiIndex;
             indexBuffer.SetValue((int)(-1), 0);
-            this.bufferToIndex_(buffer, indexBuffer, (int)(0), (int)(0));
+            this.bufferToIndexLoop(buffer, indexBuffer, (int)(0), (int)(0));
             buffer = this.enemyTamaBuffer;
             indexBuffer = this.enemyTamaIndex;
             indexBuffer.SetValue((int)(-1), 0);
-            this.bufferToIndex_(buffer, indexBuffer, (int)(0), (int)(0));
+            this.bufferToIndexLoop(buffer, indexBuffer, (int)(0), (int)(0));
             // checkIka_Ebi_Loop is called directly. Unlike checkIka_Enemy and checkIka_EnemyTama,
             // it therefore also runs while the squid is dead.
             this.checkIkaTama_Enemy_Loop(0);
@@ -2060,7 +2060,7 @@ public static partial class AlroLia {
             }
             this.drawBlind((int)(0));
         }
-        public void titleMain<T>(T arg129) {
+        public void titleMain<T>(T unused) {
             this.drawTexture((int)(20), (int)(0), (int)(0), (int)(320), (int)(240), (int)(0), (int)(0), (int)(320), (int)(240), 0, 0, (int)(0));
             // The logo slides from y = -64 down to y = 22 over 86 frames.
             this.drawTexture((int)(this.titleTextureIndex), (int)(0), this.titleDataValues[0] - 64, (int)(320), (int)(64), (int)(0), (int)(0), (int)(320), (int)(64), 0, 0, 255);
@@ -2124,7 +2124,7 @@ public static partial class AlroLia {
             }
             this.drawBlind((int)(0));
         }
-        public void resultMain<T>(T arg130) {
+        public void resultMain<T>(T unused) {
             this.drawTexture((int)(20), (int)(0), (int)(0), (int)(320), (int)(240), (int)(0), (int)(0), (int)(320), (int)(240), 0, 0, (int)(0));
             this.drawInt(this.numTextureIndex, (int)(120), (int)(100), this.ikaScoreValues[0], (int)(5));
             if (this.blindEffectValues[0] == 1) {

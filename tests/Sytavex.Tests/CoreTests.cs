@@ -113,7 +113,7 @@ public class CoreTests {
         buf[2][2] = 5;
         Assert.Equal(1, game.allocBuffer(buf, 0));
         int[] index = Enumerable.Repeat(7, 5).ToArray();
-        game.bufferToIndex_(buf, index, 0, 0);
+        game.bufferToIndexLoop(buf, index, 0, 0);
         Assert.Equal(new[] { 0, 2, -1 }, index.Take(3));
         buf[1][2] = 1;
         buf[3][2] = 1;
