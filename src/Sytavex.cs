@@ -2011,26 +2011,12 @@ public static partial class AlroLia {
             this.drawExplosionLoop(0);
             // Index lists are rebuilt after every object has moved and after objects leaving the
             // screen have written 0 to their slot. This happens before the collision checks, so
-            // the checks see this frame's positions. Each list is headed by -1 first, as
-            // bufferToIndex does, so an empty buffer reads as an empty list. Explosions get no
-            // index list.
-            int[][] buffer; int[] indexBuffer;
-            buffer = this.enemyBuffer;
-            indexBuffer = this.enemyIndex;
-            indexBuffer.SetValue((int)(-1), 0);
-            this.bufferToIndexLoop(buffer, indexBuffer, (int)(0), (int)(0));
-            buffer = this.ikaTamaBuffer;
-            indexBuffer = this.ikaTamaIndex;
-            indexBuffer.SetValue((int)(-1), 0);
-            this.bufferToIndexLoop(buffer, indexBuffer, (int)(0), (int)(0));
-            buffer = this.ebiBuffer;
-            indexBuffer = this.ebiIndex;
-            indexBuffer.SetValue((int)(-1), 0);
-            this.bufferToIndexLoop(buffer, indexBuffer, (int)(0), (int)(0));
-            buffer = this.enemyTamaBuffer;
-            indexBuffer = this.enemyTamaIndex;
-            indexBuffer.SetValue((int)(-1), 0);
-            this.bufferToIndexLoop(buffer, indexBuffer, (int)(0), (int)(0));
+            // the checks see this frame's positions. bufferToIndex heads each list with -1 first,
+            // so an empty buffer reads as an empty list. Explosions get no index list.
+            this.bufferToIndex(this.enemyBuffer, this.enemyIndex, (int)(0), (int)(0));
+            this.bufferToIndex(this.ikaTamaBuffer, this.ikaTamaIndex, (int)(0), (int)(0));
+            this.bufferToIndex(this.ebiBuffer, this.ebiIndex, (int)(0), (int)(0));
+            this.bufferToIndex(this.enemyTamaBuffer, this.enemyTamaIndex, (int)(0), (int)(0));
             // checkIka_Ebi_Loop is called directly. Unlike checkIka_Enemy and checkIka_EnemyTama,
             // it therefore also runs while the squid is dead.
             this.checkIkaTama_Enemy_Loop(0);
