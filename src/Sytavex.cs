@@ -729,7 +729,6 @@ public static partial class AlroLia {
         /// to 5 are fixed numbers carried in the requests.
         /// </summary>
         public Sytavex() {
-            int[] initTmp = ArrayModule.Create<int>(1, (int)(0));
             this.xorShiftState = ArrayModule.Create<int>(4, (int)(0));
             this.ikaTextureIndex = 0;
             this.ikasumiTextureIndex = 1;
@@ -757,8 +756,7 @@ public static partial class AlroLia {
             this.taiNumValues = ArrayModule.Create<int>(1, (int)(0));
             this.kurageFactoryTextureIndex = 7;
             this.kurageTextureIndex = 8;
-            // kurage_num gets its own one-element array; initTmp is used nowhere else.
-            this.kurageNumValues = initTmp;
+            this.kurageNumValues = ArrayModule.Create<int>(1, (int)(0));
             this.takoTextureIndex = 9;
             this.takorevTextureIndex = 10;
             this.tai2TextureIndex = 11;
@@ -798,7 +796,7 @@ public static partial class AlroLia {
         [CompilationArgumentCounts(new int[]{1, 1})]
         public void setKeyState(int key, int state) {
             // Keys outside 0..9 are ignored. Only the value 1 counts as pressed anywhere below.
-            if (key >= 0 == true ? key < 10 : false) {
+            if (key >= 0 && key < 10) {
                 this.keyStateValues.SetValue(state, key);
             }
         }
@@ -840,16 +838,14 @@ public static partial class AlroLia {
             // Past 256 requests in a frame the sound is dropped silently. Only mainLoop clears the
             // counter.
             if (this.soundPrimitiveIndexValues[0] < 256) {
-                SoundPrimitive check = new SoundPrimitive(sndId);
-                this.soundPrimitiveArray.SetValue(check, this.soundPrimitiveIndexValues[0]);
+                this.soundPrimitiveArray.SetValue(new SoundPrimitive(sndId), this.soundPrimitiveIndexValues[0]);
                 this.soundPrimitiveIndexValues.SetValue(this.soundPrimitiveIndexValues[0] + 1, 0);
             }
         }
         [CompilationArgumentCounts(new int[]{1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1})]
         public void drawTexture<A_3, B_4, C_5>(int texId, int x, int y, int w, int h, int tx, int ty, int tw, int th, A_3 r, B_4 g, C_5 b) {
             if (this.primitiveIndexValues[0] < 256) {
-                RenderPrimitive check = new RenderPrimitive(texId, x, y, w, h, tx, ty, tw, th);
-                this.primitiveArray.SetValue(check, this.primitiveIndexValues[0]);
+                this.primitiveArray.SetValue(new RenderPrimitive(texId, x, y, w, h, tx, ty, tw, th), this.primitiveIndexValues[0]);
                 this.primitiveIndexValues.SetValue(this.primitiveIndexValues[0] + 1, 0);
             }
         }
@@ -1176,21 +1172,17 @@ public static partial class AlroLia {
             }
             // x stays within 0..288 and y within 0..208: the 320×240 screen less the 32-pixel
             // sprite.
-            int q = this.ikaDataValues[0] + 32;
-            if (!(q < 320)) {
+            if (this.ikaDataValues[0] + 32 >= 320) {
                 this.ikaDataValues.SetValue((int)(288), 0);
             }
             if (this.ikaDataValues[1] < 0) {
                 this.ikaDataValues.SetValue((int)(0), 1);
             }
-            q = this.ikaDataValues[1] + 32;
-            if (!(q < 240)) {
+            if (this.ikaDataValues[1] + 32 >= 240) {
                 this.ikaDataValues.SetValue((int)(208), 1);
             }
-            bool alive = this.ikaDataValues[2] != 3;
-            bool blinkOn = (AlroLia.getbits(this.ikaDataValues[4], 1)) == 0;
-            bool result = alive ? true : blinkOn;
-            if (result) {
+            // Alive, or dead and on an even count of [4], so a dead squid blinks.
+            if (this.ikaDataValues[2] != 3 || AlroLia.getbits(this.ikaDataValues[4], 1) == 0) {
                 // Column 0 is idle, 32 moving up and 64 moving down; with both keys held, down
                 // wins because it is tested later. The row comes from the counter in [3], which
                 // runs 0..32: 0–7 give row 0, 8–15 row 32, 16–23 row 64, 24–32 row 32 again.
@@ -1207,8 +1199,7 @@ public static partial class AlroLia {
             } else {
                 this.ikaDataValues.SetValue((int)(0), 2);
             }
-            q = this.ikaDataValues[3];
-            if (q < 32) {
+            if (this.ikaDataValues[3] < 32) {
                 this.ikaDataValues.SetValue(this.ikaDataValues[3] + 1, 3);
             } else {
                 this.ikaDataValues.SetValue((int)(0), 3);
@@ -1216,12 +1207,7 @@ public static partial class AlroLia {
         }
         public void drawIkaTama<T>(T unused) {
             if (this.ikaDataValues[2] != 3) {
-                bool shotPressed = this.keyStateValues[5] == 1;
-                bool alive = this.ikaDataValues[2] != 3;
-                bool wantsShot = shotPressed ? alive : false;
-                bool waitOver = this.ikaTamaWaitValues[0] == 0;
-                bool canShoot = wantsShot ? waitOver : false;
-                if (canShoot) {
+                if (this.keyStateValues[5] == 1 && this.ikaTamaWaitValues[0] == 0) {
                     int e = this.allocBuffer(this.ikaTamaBuffer, (int)(0));
                     if (e != -1) {
                         this.setSE(this.shotSeId);
@@ -1319,8 +1305,7 @@ public static partial class AlroLia {
                 buf.SetValue((int)(0), 2);
             }
             buf.SetValue(buf[4] + 1, 4);
-            int q = buf[3];
-            if (q < 7) {
+            if (buf[3] < 7) {
                 buf.SetValue(buf[3] + 1, 3);
             } else {
                 buf.SetValue((int)(0), 3);
@@ -1344,8 +1329,7 @@ public static partial class AlroLia {
                 buf.SetValue((int)(0), 2);
             }
             buf.SetValue(buf[4] + 1, 4);
-            int q = buf[3];
-            if (q < 11) {
+            if (buf[3] < 11) {
                 buf.SetValue(buf[3] + 1, 3);
             } else {
                 buf.SetValue((int)(0), 3);
@@ -1373,8 +1357,7 @@ public static partial class AlroLia {
             if (buf[0] < -48) {
                 buf.SetValue((int)(0), 2);
             }
-            int q = buf[3];
-            if (q < 15) {
+            if (buf[3] < 15) {
                 buf.SetValue(buf[3] + 1, 3);
             } else {
                 buf.SetValue((int)(0), 3);
@@ -1390,8 +1373,7 @@ public static partial class AlroLia {
             if (buf[0] < -48) {
                 buf.SetValue((int)(0), 2);
             }
-            int q = buf[3];
-            if (q < 15) {
+            if (buf[3] < 15) {
                 buf.SetValue(buf[3] + 1, 3);
             } else {
                 buf.SetValue((int)(0), 3);
@@ -1418,14 +1400,12 @@ public static partial class AlroLia {
                             (this.kurageNumValues[0] + 1) : 0, 0);
                 }
             }
-            int q = buf[4];
-            if (q < 119) {
+            if (buf[4] < 119) {
                 buf.SetValue(buf[4] + 1, 4);
             } else {
                 buf.SetValue((int)(0), 4);
             }
-            q = buf[3];
-            if (q < 7) {
+            if (buf[3] < 7) {
                 buf.SetValue(buf[3] + 1, 3);
             } else {
                 buf.SetValue((int)(0), 3);
@@ -1439,16 +1419,14 @@ public static partial class AlroLia {
             if (buf[3] == 30) {
                 buf.SetValue(((AlroLia.getbits((int)(this.xor128<Unit>(null)), (int)(2))) == 0) ? 1 : 0, 4);
             }
-            int q = buf[3];
             // Counter 0–29 sinks 1 per frame. Counter 30–59 rises 2 and drifts 1 sideways. The
             // slot is freed once the bottom edge is above the screen.
-            if (q < 30) {
+            if (buf[3] < 30) {
                 buf.SetValue(buf[1] + 1, 1);
             } else {
                 buf.SetValue(buf[1] - 2, 1);
             }
-            int frame = buf[3];
-            if (!(frame < 30)) {
+            if (buf[3] >= 30) {
                 if (buf[4] == 0) {
                     buf.SetValue(buf[0] - 1, 0);
                 } else {
@@ -1458,8 +1436,7 @@ public static partial class AlroLia {
             if (buf[1] + 48 < 0) {
                 buf.SetValue((int)(0), 2);
             }
-            q = buf[3];
-            if (q < 59) {
+            if (buf[3] < 59) {
                 buf.SetValue(buf[3] + 1, 3);
             } else {
                 buf.SetValue((int)(0), 3);
@@ -1473,11 +1450,10 @@ public static partial class AlroLia {
             // takorev_texture and fires downward.
             int t = (id == 6) ? this.takoTextureIndex : (int)(this.takorevTextureIndex);
             this.drawTexture((int)(t), buf[0], buf[1], (int)(32), (int)(48), (int)(0), g, (int)(32), (int)(96), 255, 0, 255);
-            int x = 0;
             if (buf[3] == 30) {
                 buf.SetValue((int)(AlroLia.getbits((int)(this.xor128<Unit>(null)), (int)(1))), 4);
                 // Shots start at the sprite centre: 16 and 24 are half of 32×48.
-                x = buf[0] + 16;
+                int x = buf[0] + 16;
                 int y = buf[1] + 24;
                 if (id == 6) {
                     this.setEnemyTamaParam(x, y, (int)(-362), (int)(-362));
@@ -1489,10 +1465,9 @@ public static partial class AlroLia {
                     this.setEnemyTamaParam(x, y, (int)(-214), (int)(462));
                 }
             }
-            int q = buf[3];
             // From counter 45 onward the octopus also steps 2 sideways. With the constant 1-pixel
             // drift, the net move is -3 when [4] is 0 and +1 otherwise.
-            if (!(q < 45)) {
+            if (buf[3] >= 45) {
                 if (buf[4] == 0) {
                     buf.SetValue(buf[0] - 2, 0);
                 } else {
@@ -1513,8 +1488,7 @@ public static partial class AlroLia {
         /// phase change, so a new phase always starts in its first direction.
         /// </summary>
         public void drawBoss(int[] buf) {
-            int current, texU;
-            bool inRange;
+            int texU;
             if (buf[4] == 0) {
                 buf.SetValue(buf[1] - 5, 1);
                 if (buf[1] < 60) {
@@ -1528,8 +1502,7 @@ public static partial class AlroLia {
                     }
                 } else {
                     buf.SetValue(buf[1] - 2, 1);
-                    current = buf[1];
-                    if (!(current > 0)) {
+                    if (buf[1] <= 0) {
                         this.bossNumValues.SetValue((int)(0), 0);
                     }
                 }
@@ -1539,14 +1512,9 @@ public static partial class AlroLia {
                     this.setEnemyTamaParam(buf[0], buf[1] + 32, (int)(-512), (int)(0));
                     this.setEnemyTamaParam(buf[0], buf[1] + 32, (int)(-362), (int)(362));
                 }
-                current = buf[1];
                 // Bobbing moves 2 per frame, so exactly one of y = 88 or 89 is hit each time the
                 // boss passes the middle. boss_num[1] therefore counts passes.
-                bool aboveLower = 88 <= current;
-                bool belowUpper = buf[1] < 90;
-                inRange = aboveLower ? belowUpper : 
-                           false;
-                if (inRange) {
+                if (buf[1] >= 88 && buf[1] < 90) {
                     this.bossNumValues.SetValue(this.bossNumValues[1] + 1, 1);
                     if (this.bossNumValues[1] > 3 + (AlroLia.getbits((int)(this.xor128<Unit>(null)), (int)(2)))) {
                         buf.SetValue((int)(2), 4);
@@ -1562,8 +1530,7 @@ public static partial class AlroLia {
                     }
                 } else {
                     buf.SetValue(buf[0] + 4, 0);
-                    current = buf[0];
-                    if (!(current < 206)) {
+                    if (buf[0] >= 206) {
                         buf.SetValue((int)(206), 0);
                         this.bossNumValues.SetValue((int)(0), 0);
                         buf.SetValue((int)(1), 4);
@@ -1580,8 +1547,7 @@ public static partial class AlroLia {
                     (buf[3] < 8) ? 96 : 192;
             // The sprite is drawn 16 pixels up and left of (buf[0], buf[1]).
             this.drawTexture((int)(this.bossTextureIndex), buf[0] - 16, buf[1] - 16, (int)(128), (int)(96), (int)(texU), v, (int)(256), (int)(288), 255, 0, 255);
-            current = buf[3];
-            if (current < 11) {
+            if (buf[3] < 11) {
                 buf.SetValue(buf[3] + 1, 3);
             } else {
                 buf.SetValue((int)(0), 3);
@@ -1892,20 +1858,13 @@ public static partial class AlroLia {
         /// the fade that leads to the result screen.
         /// </summary>
         public void drawEvent<T>(T unused) {
-            int q;
             if ((AlroLia.getbits(this.eventCounterValues[0], 2)) == 0) {
-                q = this.eventCounterValues[0];
-                if (!(q > 60)) {
+                if (this.eventCounterValues[0] <= 60) {
                     this.setExplosion(64 - (AlroLia.getbits((int)(this.xor128<Unit>(null)), (int)(7))) + this.eventDataValues[0], 64 - (AlroLia.getbits((int)(this.xor128<Unit>(null)), (int)(7))) + this.eventDataValues[1]);
                 }
             }
             if ((AlroLia.getbits(this.eventCounterValues[0], 3)) == 0) {
-                q = this.eventCounterValues[0];
-                bool afterStart = q >= 60;
-                q = this.eventCounterValues[0];
-                bool beforeEnd = q <= 240;
-                bool result = afterStart ? beforeEnd : false;
-                if (result) {
+                if (this.eventCounterValues[0] >= 60 && this.eventCounterValues[0] <= 240) {
                     this.summonEbi((int)(this.eventDataValues[0]), (int)(this.eventDataValues[1]), (int)(3));
                 }
             }
@@ -2062,18 +2021,9 @@ public static partial class AlroLia {
                 // titleData[2] latches the first key press, so holding a key cannot restart the
                 // fade.
                 if (this.titleDataValues[2] == 0) {
-                    bool pressedA = this.keyStateValues[4] == 1;
-                    bool pressedB = this.keyStateValues[5] == 1;
-                    bool pressedAB = pressedA ? true : pressedB;
-                    bool pressedX = this.keyStateValues[6] == 1;
-                    bool pressedY = this.keyStateValues[7] == 1;
-                    bool pressedXY = pressedX ? true : pressedY;
-                    bool pressedFace = pressedAB ? true : pressedXY;
-                    bool pressedL = this.keyStateValues[8] == 1;
-                    bool pressedR = this.keyStateValues[9] == 1;
-                    bool pressedLR = pressedL ? true : pressedR;
-                    bool anyPressed = pressedFace ? true : pressedLR;
-                    if (anyPressed) {
+                    // A face or shoulder key: A, B, X, Y, L or R.
+                    if (this.keyStateValues[4] == 1 || this.keyStateValues[5] == 1 || this.keyStateValues[6] == 1
+                            || this.keyStateValues[7] == 1 || this.keyStateValues[8] == 1 || this.keyStateValues[9] == 1) {
                         this.setSE(this.ikaEbiSeId);
                         this.titleDataValues.SetValue((int)(1), 2);
                         this.blindEffectValues.SetValue((int)(1), 0);
@@ -2122,18 +2072,9 @@ public static partial class AlroLia {
             // Keys are accepted only once the fade-in has finished. reset then returns to the
             // title.
             if (this.blindEffectValues[0] == 0) {
-                bool pressedA = this.keyStateValues[4] == 1;
-                bool pressedB = this.keyStateValues[5] == 1;
-                bool pressedAB = pressedA ? true : pressedB;
-                bool pressedX = this.keyStateValues[6] == 1;
-                bool pressedY = this.keyStateValues[7] == 1;
-                bool pressedXY = pressedX ? true : pressedY;
-                bool pressedFace = pressedAB ? true : pressedXY;
-                bool pressedL = this.keyStateValues[8] == 1;
-                bool pressedR = this.keyStateValues[9] == 1;
-                bool pressedLR = pressedL ? true : pressedR;
-                bool anyPressed = pressedFace ? true : pressedLR;
-                if (anyPressed) {
+                // A face or shoulder key: A, B, X, Y, L or R.
+                if (this.keyStateValues[4] == 1 || this.keyStateValues[5] == 1 || this.keyStateValues[6] == 1
+                        || this.keyStateValues[7] == 1 || this.keyStateValues[8] == 1 || this.keyStateValues[9] == 1) {
                     this.reset((int)(0));
                 }
             }
