@@ -88,14 +88,12 @@ public static partial class AlroLia {
                 if (obj != null) {
                     RenderPrimitive thisDU = this;
                     RenderPrimitive objDU = obj;
-                    System.Collections.IComparer comp = LanguagePrimitives.GenericComparer;
                     int first = thisDU.textureId;
                     int second = objDU.textureId;
                     int idx1 = first < second ? -1 : first > second ? 1 : 0;
                     if (0 != idx1) {
                         return  idx1;
                     } else {
-                        comp = LanguagePrimitives.GenericComparer;
                         first = thisDU.posX;
                         second = objDU.posX;
                         int idx2 = first < second ? -1 : first > second ? 1 : 0;
@@ -126,7 +124,7 @@ public static partial class AlroLia {
         public int CompareTo(System.Object obj, IComparer comp) {
             RenderPrimitive objTemp = ((RenderPrimitive)obj);
             if (this != null) {
-                if (((RenderPrimitive)obj) != null) {
+                if (objTemp != null) {
                     RenderPrimitive thisDU = this;
                     RenderPrimitive objDU = objTemp;
                     int first = thisDU.textureId;
@@ -148,7 +146,7 @@ public static partial class AlroLia {
                     return  1;
                 }
             } else {
-                if (((RenderPrimitive)obj) != null) {
+                if (objTemp != null) {
                     return  -1;
                 } else {
                     return  0;
@@ -217,7 +215,6 @@ public static partial class AlroLia {
                 if (obj != null) {
                     SoundPrimitive thisDU = this;
                     SoundPrimitive objDU = obj;
-                    System.Collections.IComparer comp = LanguagePrimitives.GenericComparer;
                     int first = thisDU.soundId;
                     int second = objDU.soundId;
                     int idx1 = first < second ? -1 : first > second ? 1 : 0;
@@ -243,7 +240,7 @@ public static partial class AlroLia {
         public int CompareTo(System.Object obj, IComparer comp) {
             SoundPrimitive objTemp = ((SoundPrimitive)obj);
             if (this != null) {
-                if (((SoundPrimitive)obj) != null) {
+                if (objTemp != null) {
                     SoundPrimitive thisDU = this;
                     SoundPrimitive objDU = objTemp;
                     int first = thisDU.soundId;
@@ -258,7 +255,7 @@ public static partial class AlroLia {
                     return  1;
                 }
             } else {
-                if (((SoundPrimitive)obj) != null) {
+                if (objTemp != null) {
                     return  -1;
                 } else {
                     return  0;
@@ -268,9 +265,7 @@ public static partial class AlroLia {
         public int GetHashCode(IEqualityComparer comp) {
             if (this != null) {
                 SoundPrimitive thisDU = this;
-                // (0 << 6) + ((0 >> 2) & 268435455) is 0, so the hash is GenericHash(soundId) -
-                // 1640531527 with wraparound.
-                return  (((LanguagePrimitives.GenericHash(thisDU.soundId) + -1640531527) + ((0 << 6) + ((0 >> 2) & 268435455))));
+                return  LanguagePrimitives.GenericHash(thisDU.soundId) + -1640531527;
             } else {
                 return  0;
             }
@@ -873,10 +868,9 @@ public static partial class AlroLia {
         }
         public int xor128<T>(T unused) {
             // One xorshift128 step: words [1]..[3] shift down one place and the new word lands in
-            // [3]. x * 2048 equals x << 11 in wrapping int arithmetic, and >> 15 >> 4 is >> 19.
-            // The ints are signed, so >> copies the sign bit and results can be negative.
-            int t = (this.xorShiftState[0] ^ (this.xorShiftState[0] * 2048));
-            int w = ((this.xorShiftState[3] ^ (this.xorShiftState[3] >> 15 >> 4)) ^ (t ^ (t >> 8)));
+            // [3]. The ints are signed, so >> copies the sign bit and results can be negative.
+            int t = this.xorShiftState[0] ^ (this.xorShiftState[0] << 11);
+            int w = (this.xorShiftState[3] ^ (this.xorShiftState[3] >> 19)) ^ (t ^ (t >> 8));
             this.xorShiftState.SetValue(this.xorShiftState[1], 0);
             this.xorShiftState.SetValue(this.xorShiftState[2], 1);
             this.xorShiftState.SetValue(this.xorShiftState[3], 2);
