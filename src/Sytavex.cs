@@ -1176,7 +1176,7 @@ public static partial class AlroLia {
                 this.ikaDataValues.SetValue((int)(208), 1);
             }
             // Alive, or dead and on an even count of [4], so a dead squid blinks.
-            if (this.ikaDataValues[2] != 3 || AlroLia.getbits(this.ikaDataValues[4], 1) == 0) {
+            if (this.isIkaLive((int)(0)) || AlroLia.getbits(this.ikaDataValues[4], 1) == 0) {
                 // Column 0 is idle, 32 moving up and 64 moving down; with both keys held, down
                 // wins because it is tested later. The row comes from the counter in [3], which
                 // runs 0..32: 0–7 give row 0, 8–15 row 32, 16–23 row 64, 24–32 row 32 again.
@@ -1231,7 +1231,7 @@ public static partial class AlroLia {
                 if (buf[2] != 0) {
                     this.drawTexture((int)(this.ikasumiTextureIndex), buf[0], buf[1], (int)(8), (int)(8), (int)(0), (int)(0), (int)(8), (int)(8), 255, 0, 255);
                     buf.SetValue(buf[0] + 8, 0);
-                    if (!(buf[0] < 320)) {
+                    if (buf[0] >= 320) {
                         buf.SetValue((int)(0), 2);
                     }
                 }
@@ -1802,7 +1802,7 @@ public static partial class AlroLia {
         public void checkIka_Enemy_Loop(int i) {
             int x = this.ikaDataValues[0];
             int y = this.ikaDataValues[1];
-            while (this.ikaDataValues[2] != 3 && this.enemyIndex[i] != -1) {
+            while (this.isIkaLive((int)(0)) && this.enemyIndex[i] != -1) {
                 int[] buf = this.enemyBuffer[this.enemyIndex[i]];
                 if (buf[2] != 0 && x + 32 > buf[0] && x < buf[0] + buf[6] && y + 32 > buf[1] && y < buf[1] + buf[7]) {
                     this.killIka((int)(0));
@@ -1813,7 +1813,7 @@ public static partial class AlroLia {
         public void checkIka_EnemyTama_Loop(int i) {
             int x = this.ikaDataValues[0];
             int y = this.ikaDataValues[1];
-            while (this.ikaDataValues[2] != 3 && this.enemyTamaIndex[i] != -1) {
+            while (this.isIkaLive((int)(0)) && this.enemyTamaIndex[i] != -1) {
                 int[] buf = this.enemyTamaBuffer[this.enemyTamaIndex[i]];
                 int tx = buf[0] / 256;
                 int ty = buf[1] / 256;
